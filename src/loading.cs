@@ -16,7 +16,7 @@ public class loading : MonoBehaviour {
 		FirstTime ();
 		AcceptButton.GetComponent<Image> ().sprite = AcceptFalse;
 		OKButton.GetComponent<Image> ().sprite = OKNot;
-		OKButton.interactable = true;
+		OKButton.interactable = false;
 	}
 	void FirstTime(){
 		// GetInt returns 0 when "F" was never saved, so the notice shows on first launch.
