@@ -7,7 +7,7 @@ public class loading : MonoBehaviour {
 	public Sprite AcceptFalse, AcceptTrue, OkOK, OKNot;
 	public Button AcceptButton,OKButton;
 	public GameObject LoadingPanel, PrivacyPolicy;
-	private bool isOn=true,Accepted;
+	private bool isOff=true,Accepted;
 	public static loading Instance{ get; set; }
 	void Start(){
 		Instance = this;
@@ -30,17 +30,17 @@ public class loading : MonoBehaviour {
 	public void AcceptOnOffSprite(){
 		OKButton.interactable = true;
 		// Each tap toggles acceptance; clearing it also disables OK.
-		if (isOn) {
+		if (isOff) {
 			AcceptButton.GetComponent<Image> ().sprite = AcceptTrue;
 			OKButton.GetComponent<Image> ().sprite = OkOK;
-			isOn = false;
+			isOff = false;
 			Accepted = true;
 		} else if (Accepted) {
 			AcceptButton.GetComponent<Image> ().sprite = AcceptFalse;
 			OKButton.GetComponent<Image> ().sprite = OKNot;
 				OKButton.interactable = false;
 				Accepted = false;
-				isOn = true;
+				isOff = true;
 			}
 	}
 	public void OK(){
